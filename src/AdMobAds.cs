@@ -26,7 +26,7 @@ public class AdMobAds : MonoBehaviour {
 
     public void RequestBanner()
     {
-        string adUnitId = (MYBANNERID);
+        string adUnitId = MYBANNERID;
         bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Bottom);
 
         AdRequest request = new AdRequest.Builder().AddTestDevice("SIMULATOR")       // Test devices
